@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Has no members; it exists only as a component type.
+/// </summary>
+public class JwEnums : MonoBehaviour {
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class JwShowDiamondPriceOfSelectedItem : MonoBehaviour
+{
+	// Use this for initialization
+	void Start ()
+	{
+		
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+		Text thisText = this.gameObject.GetComponent<Text>();
+		thisText.text = string.Empty;
+		thisText.text = "" + GameObject.FindGameObjectWithTag("GameController")
+				.GetComponent<JwCurrentSelectedItem>().selectedItem.diamondPrice + (string.Empty);
+	}
+}

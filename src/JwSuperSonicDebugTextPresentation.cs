@@ -1,0 +1,120 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class JwSuperSonicDebugTextPresentation : MonoBehaviour {
+	
+	/// <summary>
+	/// Static, so the log grows across scene loads and is never cleared.
+	/// </summary>
+	private static string debugText = "Supersonic-Video-Debug:\n";
+	
+	public Text textfieldToWriteOn;
+	
+	void OnEnable(){			
+	}
+	
+	void OnDisable()
+	{
+		removeEventListeners();
+	}
+	
+	// Use this for initialization
+	void Start () 
+	{
+		// Listeners are added in Start and removed in OnDisable; they are not re-added on a later
+		// re-enable.
+		adEventListeners();
+		
+		debugText += "[Initialisation may have happened before this scene:]\n";
+		// Adds init events that may have fired before this scene existed.
+		debugText += JwInitializeSupersonicAdds.eventDebugOutput;
+		
+		if (Supersonic.Agent.isRewardedVideoAvailable()) {
+			debugText += " [this is no Event:] -> Video(s) are available :-) \n";
+		}
+		else {
+			debugText += " [this is no Event] -> No Videos available :-( \n";
+		}
+		
+		updateText();
+	}
+	
+	public void fetchInfosAboutListenersListeningToEvents() {
+		debugText += SupersonicEvents.getDebugTextAboutEventSubscribers();
+		updateText();
+	}
+	
+	#region  events
+	private void adEventListeners() 
+	{
+		SupersonicEvents.onVideoAvailabilityChangedEvent += VideoAvailabilityChangedEvent;
+		SupersonicEvents.onRewardedVideoAdRewardedEvent += RewardedVideoAdRewardedEvent;
+		SupersonicEvents.onRewardedVideoInitFailEvent += RewardedVideoInitFailEvent;
+		SupersonicEvents.onVideoStartEvent += VideoStartEvent;
+		SupersonicEvents.onVideoEndEvent += VideoEndEvent;
+		
+		JwTestEventSendingLogic.MiteniaTestEvent += MiteniaTestEventFunction;
+	}
+	
+	private void removeEventListeners() 
+	{
+		SupersonicEvents.onVideoAvailabilityChangedEvent -= VideoAvailabilityChangedEvent;
+		SupersonicEvents.onRewardedVideoAdRewardedEvent -= RewardedVideoAdRewardedEvent;
+		SupersonicEvents.onRewardedVideoInitFailEvent -= RewardedVideoInitFailEvent;
+		SupersonicEvents.onVideoStartEvent -= VideoStartEvent;
+		SupersonicEvents.onVideoEndEvent -= VideoEndEvent;
+		
+		JwTestEventSendingLogic.MiteniaTestEvent -= MiteniaTestEventFunction;
+	}
+	
+	private void updateText() {
+		textfieldToWriteOn.text = debugText;
+	}
+	
+	void VideoAvailabilityChangedEvent (bool available)
+	{
+		bool isVideoAvailable = available;
+		if (isVideoAvailable) {
+			debugText += " -> Video(s) are available :-) \n";
+		}
+		else {
+			debugText += " -> No Videos available :-( \n";
+		}
+		
+		updateText();
+	}
+	
+	void RewardedVideoAdRewardedEvent (SupersonicPlacement ssp)
+	{
+		debugText += " -> The placement " + ssp.getPlacementName() + " brought " + 
+			ssp.getRewardAmount() + " " + ssp.getRewardName() + ".\n";
+		
+		updateText();
+	}
+	
+	void RewardedVideoInitFailEvent(SupersonicError error)
+	{
+		debugText += error + "\n";
+		
+		updateText();
+	}
+	
+	void VideoStartEvent()
+	{
+		debugText += "VideoStartEvent\n";
+		
+		updateText();
+	}
+	
+	void VideoEndEvent()
+	{
+		debugText += "VideoEndEvent\n";
+		updateText();
+	}
+	
+	void MiteniaTestEventFunction() {
+		debugText += "MiteniaTestEvent\n";	
+		updateText();
+	}
+	#endregion
+}

@@ -1,0 +1,29 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class JwUiWriteCurrentHearts : MonoBehaviour {
+
+	private int _numberOfHeartsInCounter;
+	private Text textObject;
+	
+	void OnEnable() {
+		JwUiFlyingHeart.ChangeHeartDisplayEvent += this.changeHeartDisplayed;
+	}
+	
+	
+	void OnDisable() {
+		JwUiFlyingHeart.ChangeHeartDisplayEvent -= this.changeHeartDisplayed;
+	}
+
+	// Use this for initialization
+	void Start () {
+		textObject = gameObject.GetComponent<Text>();
+		_numberOfHeartsInCounter = JwPlayerVariables.heartsAtStartOfScreen;
+		textObject.text = (" " + _numberOfHeartsInCounter);
+	}
+
+	private void changeHeartDisplayed(int deltaHearts) {
+		_numberOfHeartsInCounter += deltaHearts;
+		textObject.text = " " + _numberOfHeartsInCounter; 
+	}
+}

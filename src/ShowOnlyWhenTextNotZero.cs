@@ -1,0 +1,67 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Hides this object while the linked text reads exactly "0".
+/// </summary>
+public class ShowOnlyWhenTextNotZero : MonoBehaviour {
+	public Text textWithNumber;
+	
+	private bool somethingIsMissing;
+	private ComponentToSetAlphaAt componentToSetAlphaAt;
+	private float alphaNormaly;
+	
+	void Start () {
+		if(textWithNumber == null) { Debug.LogError(name + ": No Text is linked with this!"); somethingIsMissing = true; }
+		
+		setcomponentToSetAlphaAt();
+	}
+	private void setcomponentToSetAlphaAt() {
+		// The alpha target is chosen once in Start, in the order CanvasGroup, Image, Text.
+		if(gameObject.GetComponent<CanvasGroup>() != null) {
+			componentToSetAlphaAt = ComponentToSetAlphaAt.CanvasGroup;
+		}
+		else if(gameObject.GetComponent<Image>() != null) {
+			componentToSetAlphaAt = ComponentToSetAlphaAt.Image;
+		}
+		else if(gameObject.GetComponent<Text>() != null) {
+			componentToSetAlphaAt = ComponentToSetAlphaAt.Text;
+		}
+		else { 
+			Debug.LogError(name + ": I have no CanvasGroup!"); somethingIsMissing = true; 
+		}
+	}
+    
+	void Update () {
+		if (somethingIsMissing) return;
+		
+		if(textWithNumber.text == "0") {
+			setAlpha(0f);
+		}
+		else {
+			setAlpha(1f);
+		}
+	}
+	
+	void setAlpha(float alpha) {
+		switch(componentToSetAlphaAt) {
+			case ComponentToSetAlphaAt.CanvasGroup:
+				gameObject.GetComponent<CanvasGroup>().alpha = alpha;
+				break;
+			case ComponentToSetAlphaAt.Image:
+				Color imageColor = gameObject.GetComponent<Image>().color;
+				// The current alpha is read back every frame, so after hiding once the Image or
+				// Text stays at alpha 0 and min cannot restore it.
+				alphaNormaly = imageColor.a;
+				gameObject.GetComponent<Image>().color = new Color(imageColor.r, imageColor.g,
+					imageColor.b, Mathf.Min(alpha, alphaNormaly));
+				break;
+			case ComponentToSetAlphaAt.Text:
+				imageColor = gameObject.GetComponent<Text>().color;
+				alphaNormaly = imageColor.a;
+				gameObject.GetComponent<Text>().color = new Color(imageColor.r, imageColor.g,
+					imageColor.b, Mathf.Min(alpha, alphaNormaly));
+				break;
+		}
+	}
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty component with no behaviour of its own.
+/// </summary>
+public class ShowRewardedVideoScript: MonoBehaviour 
+{
+  void Start () 
+  {
+  }
+
+  void Update () 
+  {
+  }
+}
