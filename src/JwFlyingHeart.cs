@@ -62,7 +62,7 @@ public class JwFlyingHeart : MonoBehaviour {
 		GetComponent<AudioSource>().Play();
 		_isDone = true;
 		GetComponent<GUITexture>().enabled = false;
-		GameObject.FindGameObjectWithTag("HeartCounter").GetComponent<writeNumberOfHearts>().CountOneUp();
+		GameObject.FindGameObjectWithTag("HeartCounter").GetComponent<JwUiWriteCurrentHearts>().CountOneUp();
 	}
 	
 	protected Vector3 calculateStartPosition() {

@@ -22,6 +22,13 @@ public class JwUiWriteCurrentHearts : MonoBehaviour {
 		textObject.text = (" " + _numberOfHeartsInCounter);
 	}
 
+	/// <summary>
+	/// One heart more on the display, for a JwFlyingHeart that has arrived.
+	/// </summary>
+	public void CountOneUp() {
+		changeHeartDisplayed(1);
+	}
+
 	private void changeHeartDisplayed(int deltaHearts) {
 		_numberOfHeartsInCounter += deltaHearts;
 		textObject.text = " " + _numberOfHeartsInCounter; 

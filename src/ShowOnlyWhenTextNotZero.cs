@@ -65,3 +65,8 @@ public class ShowOnlyWhenTextNotZero : MonoBehaviour {
 		}
 	}
 }
+
+/// <summary>
+/// Which component of the object carries the alpha that ShowOnlyWhenTextNotZero sets.
+/// </summary>
+public enum ComponentToSetAlphaAt { CanvasGroup, Image, Text }
