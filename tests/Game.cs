@@ -38,6 +38,28 @@ static class Game
 		GooglePlayStore.clear();
 	}
 
+	/// <summary>A new run with the wedding scenes registered, at this progress.</summary>
+	public static void Wedding(int highestFinishedLevel, int levelCurrentlyPlayed)
+	{
+		NewRun();
+		JwPlayerVariables.highestFinishedLevel = highestFinishedLevel;
+		JwPlayerVariables.levelCurrentlyPlayed = levelCurrentlyPlayed;
+		WeddingScenes.Register();
+	}
+
+	/// <summary>The couple screen, then the wedding with these choices.</summary>
+	public static void Ceremony(JwCook cook, JwLocation location, JwDress dress)
+	{
+		Application.LoadLevel("CoupleScreen");
+		Frames(1);
+		JwWedding.currentWedding.cook = cook;
+		JwWedding.currentWedding.location = location;
+		JwWedding.currentWedding.brideData.hasDress = true;
+		JwWedding.currentWedding.brideData.dressNumber = System.Array.IndexOf(WeddingScenes.dresses, dress);
+		JwWedding.currentWedding.brideData.dress = dress;
+		Application.LoadLevel("WeddingScreen");
+	}
+
 	/// <summary>Loads a scene built by the given code, as the engine loads one.</summary>
 	public static void Load(string name, Action build)
 	{
