@@ -32,10 +32,10 @@ public class JwLevels {
 		
 		foreach(JwSerializableWeddingItem weddingItem in JwGameData.allCooks) {
 			//it can't be that two items are in the same level or just wierd stuff happens...I haven't sad it, don't use it!
-			_specialLevels[weddingItem.aviableInLevel] = true;
-			// Level 0 is marked special but gets no dictionary entry, so
-			// whatDoesThePlayerGetAtLevel(0) throws. Two items on the same level make Add throw.
+			// Level 0 holds the starting items and unlocks nothing, so it is not marked. Two items
+			// on the same level make Add throw.
 			if(weddingItem.aviableInLevel != 0) {
+				_specialLevels[weddingItem.aviableInLevel] = true;
 				itemInLevel.Add(weddingItem.aviableInLevel, weddingItem);
 			}
 		}

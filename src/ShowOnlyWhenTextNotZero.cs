@@ -17,15 +17,18 @@ public class ShowOnlyWhenTextNotZero : MonoBehaviour {
 		setcomponentToSetAlphaAt();
 	}
 	private void setcomponentToSetAlphaAt() {
-		// The alpha target is chosen once in Start, in the order CanvasGroup, Image, Text.
+		// The alpha target is chosen once in Start, in the order CanvasGroup, Image, Text; an Image's
+		// or Text's normal alpha is taken then too, so it can be shown again.
 		if(gameObject.GetComponent<CanvasGroup>() != null) {
 			componentToSetAlphaAt = ComponentToSetAlphaAt.CanvasGroup;
 		}
 		else if(gameObject.GetComponent<Image>() != null) {
 			componentToSetAlphaAt = ComponentToSetAlphaAt.Image;
+			alphaNormaly = gameObject.GetComponent<Image>().color.a;
 		}
 		else if(gameObject.GetComponent<Text>() != null) {
 			componentToSetAlphaAt = ComponentToSetAlphaAt.Text;
+			alphaNormaly = gameObject.GetComponent<Text>().color.a;
 		}
 		else { 
 			Debug.LogError(name + ": I have no CanvasGroup!"); somethingIsMissing = true; 
@@ -50,15 +53,11 @@ public class ShowOnlyWhenTextNotZero : MonoBehaviour {
 				break;
 			case ComponentToSetAlphaAt.Image:
 				Color imageColor = gameObject.GetComponent<Image>().color;
-				// The current alpha is read back every frame, so after hiding once the Image or
-				// Text stays at alpha 0 and min cannot restore it.
-				alphaNormaly = imageColor.a;
 				gameObject.GetComponent<Image>().color = new Color(imageColor.r, imageColor.g,
 					imageColor.b, Mathf.Min(alpha, alphaNormaly));
 				break;
 			case ComponentToSetAlphaAt.Text:
 				imageColor = gameObject.GetComponent<Text>().color;
-				alphaNormaly = imageColor.a;
 				gameObject.GetComponent<Text>().color = new Color(imageColor.r, imageColor.g,
 					imageColor.b, Mathf.Min(alpha, alphaNormaly));
 				break;
