@@ -76,6 +76,7 @@ public class JwSuperSonicLogic : MonoBehaviour {
 		var intheFuture5Percent = UnityEngine.Mathf.Max(2, placement.getRewardAmount()*2 );
 		
 		JwPlayerVariables.diamondsCurrently += intheFuture5Percent;
+		Jw_UnityAnalytics_Service.instance.UserWachedAVideo();
 
 	}
 	

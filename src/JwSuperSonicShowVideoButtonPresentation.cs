@@ -7,7 +7,7 @@ public class JwSuperSonicShowVideoButtonPresentation : MonoBehaviour {
 	void OnEnable(){			
 	}
 	
-	void OnDisable()
+	void OnDestroy()
 	{
 		SupersonicEvents.onVideoAvailabilityChangedEvent -= VideoAvailabilityChangedEvent;
 	}
@@ -16,7 +16,8 @@ public class JwSuperSonicShowVideoButtonPresentation : MonoBehaviour {
 	void Start () {
 		SupersonicEvents.onVideoAvailabilityChangedEvent += VideoAvailabilityChangedEvent;
 		
-		// Deactivating the object runs OnDisable, which removes the availability handler.
+		// The availability handler stays while the object is deactivated, so the button comes back
+		// when a video loads; it is removed only in OnDestroy.
 		gameObject.SetActive (Supersonic.Agent.isRewardedVideoAvailable ());
 		
 	}

@@ -48,6 +48,7 @@ public class Jw_PopupWantDiamond_Logic : MonoBehaviour
         int rewardAmount = Mathf.Max (2, placement.getRewardAmount ()); 
         Jw_Debug.Log(GetType().Name + ".RewardedVideoAdRewardedEvent(): Ok, this event has happened, the player should get " + rewardAmount + "diamands now :-)  \n(Time since Startup: " + Time.realtimeSinceStartup + "s");
         JwPlayerVariables.diamondsCurrently += rewardAmount;
+        Jw_UnityAnalytics_Service.instance.UserWachedAVideo();
     }
 
     /// <summary>

@@ -49,6 +49,7 @@ public class Jw_PopupWantToWatchVideo_Logic : MonoBehaviour
 		int rewardAmount = Mathf.Max (2, placement.getRewardAmount());	
 		Jw_Debug.Log(this.GetType().Name + ".RewardedVideoAdRewardedEvent(): Ok, this event has happened, the player should get " + rewardAmount + "diamands now :-)  \n(Time since Startup: " + Time.realtimeSinceStartup + "s");
 		JwPlayerVariables.diamondsCurrently += rewardAmount;
+		Jw_UnityAnalytics_Service.instance.UserWachedAVideo();
 	}
 	
 	public static void RewardedVideoAdRewardedEvent_static(SupersonicPlacement placement)

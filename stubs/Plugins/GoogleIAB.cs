@@ -1,5 +1,6 @@
 // Stand-in for the Google Play in-app billing plug-in. The store knows only the products the host adds
 // (GooglePlayStore, the host part) and answers every purchase unpaid, unless a test's own call sets it to pay.
+// As from the native plug-in, its events reach the game at the start of the next frame.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -32,24 +33,39 @@ public static class GoogleIABManager
 
 	internal static void billingSupported(string notSupportedMessage)
 	{
-		if (notSupportedMessage == null) billingSupportedEvent?.Invoke();
-		else billingNotSupportedEvent?.Invoke(notSupportedMessage);
+		UnityEngine.Scene.pluginMessages.Add(() =>
+		{
+			if (notSupportedMessage == null) billingSupportedEvent?.Invoke();
+			else billingNotSupportedEvent?.Invoke(notSupportedMessage);
+		});
 	}
 	internal static void queryInventoryDone(List<GooglePurchase> purchases, List<GoogleSkuInfo> skus, string error)
 	{
-		if (error == null) queryInventorySucceededEvent?.Invoke(purchases, skus);
-		else queryInventoryFailedEvent?.Invoke(error);
+		UnityEngine.Scene.pluginMessages.Add(() =>
+		{
+			if (error == null) queryInventorySucceededEvent?.Invoke(purchases, skus);
+			else queryInventoryFailedEvent?.Invoke(error);
+		});
 	}
 	internal static void purchaseDone(GooglePurchase purchase, string error, int response)
 	{
-		if (error != null) { purchaseFailedEvent?.Invoke(error, response); return; }
-		purchaseCompleteAwaitingVerificationEvent?.Invoke("{\"productId\":\"" + purchase.productId + "\"}", string.Empty);
-		purchaseSucceededEvent?.Invoke(purchase);
+		UnityEngine.Scene.pluginMessages.Add(() =>
+		{
+			if (error != null) purchaseFailedEvent?.Invoke(error, response);
+			else
+			{
+				purchaseCompleteAwaitingVerificationEvent?.Invoke("{\"productId\":\"" + purchase.productId + "\"}", string.Empty);
+				purchaseSucceededEvent?.Invoke(purchase);
+			}
+		});
 	}
 	internal static void consumeDone(GooglePurchase purchase, string error)
 	{
-		if (error == null) consumePurchaseSucceededEvent?.Invoke(purchase);
-		else consumePurchaseFailedEvent?.Invoke(error);
+		UnityEngine.Scene.pluginMessages.Add(() =>
+		{
+			if (error == null) consumePurchaseSucceededEvent?.Invoke(purchase);
+			else consumePurchaseFailedEvent?.Invoke(error);
+		});
 	}
 }
 

@@ -1,5 +1,6 @@
 // Stand-in for the Supersonic ad plug-in. There is no ad network here: a video is available only after
 // the host loads one (SupersonicAds.AdNetwork, the host part), and showing it plays it through at once.
+// As from the native plug-in, its events reach the game at the start of the next frame.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -17,13 +18,18 @@ public static class SupersonicEvents
 
 	internal static void initDone(SupersonicError error)
 	{
-		if (error == null) onRewardedVideoInitSuccessEvent?.Invoke();
-		else onRewardedVideoInitFailEvent?.Invoke(error);
+		UnityEngine.Scene.pluginMessages.Add(() =>
+		{
+			if (error == null) onRewardedVideoInitSuccessEvent?.Invoke();
+			else onRewardedVideoInitFailEvent?.Invoke(error);
+		});
 	}
 
-	internal static void availabilityChanged(bool available) { onVideoAvailabilityChangedEvent?.Invoke(available); }
+	internal static void availabilityChanged(bool available) { UnityEngine.Scene.pluginMessages.Add(() => onVideoAvailabilityChangedEvent?.Invoke(available)); }
 
-	internal static void played(SupersonicPlacement placement)
+	internal static void played(SupersonicPlacement placement) { UnityEngine.Scene.pluginMessages.Add(() => playedNow(placement)); }
+
+	private static void playedNow(SupersonicPlacement placement)
 	{
 		onRewardedVideoAdOpenedEvent?.Invoke();
 		onVideoStartEvent?.Invoke();

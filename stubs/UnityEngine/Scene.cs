@@ -7,6 +7,8 @@ using System.Reflection;
 using System.Runtime.ExceptionServices;
 using UnityEngine.Events;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Plugins")]
+
 namespace UnityEngine
 {
 	internal static class Scene
@@ -14,6 +16,8 @@ namespace UnityEngine
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 		internal static readonly List<Object> destroyQueue = new List<Object>();
 		internal static readonly Dictionary<string, Action> builders = new Dictionary<string, Action>();
+		/// <summary>What the native plug-ins send to the game: delivered at the start of the next frame.</summary>
+		internal static readonly List<Action> pluginMessages = new List<Action>();
 		internal static bool building;
 		internal static float levelLoadTime;
 		private static readonly Dictionary<string, MethodInfo> messages = new Dictionary<string, MethodInfo>();
@@ -191,10 +195,13 @@ namespace UnityEngine
 			}
 		}
 
-		/// <summary>Start where due, Update, OnGUI, then the destroys of the frame.</summary>
+		/// <summary>The plug-ins' messages, Start where due, Update, OnGUI, then the destroys of the frame.</summary>
 		internal static void Frame(float deltaTime)
 		{
 			Time.time += deltaTime;
+			List<Action> messagesOfThisFrame = pluginMessages.ToList();
+			pluginMessages.Clear();
+			foreach (Action message in messagesOfThisFrame) message();
 			List<MonoBehaviour> scripts = objects.SelectMany(go => go.components.OfType<MonoBehaviour>()).Where(s => s.live).ToList();
 			foreach (MonoBehaviour script in scripts.Where(s => s.live && !s.started).ToList()) { script.started = true; Send(script, "Start"); }
 			foreach (MonoBehaviour script in scripts.Where(s => s.live && s.started)) Send(script, "Update");
