@@ -121,7 +121,8 @@ public static class WeddingScenes
 		return new JwWish { name = name, neccessaryChecks = checks, symbol = new Texture { name = name } };
 	}
 
-	static GameObject Child(string name, GameObject parent, string tag = "Untagged")
+	/// <summary>A UI object, under the parent when one is given.</summary>
+	public static GameObject Child(string name, GameObject parent, string tag = "Untagged")
 	{
 		GameObject go = new GameObject(name, typeof(RectTransform));
 		go.tag = tag;

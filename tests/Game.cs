@@ -85,8 +85,6 @@ static class Game
 
 	public static GameObject Object(string name, string tag = "Untagged")
 	{
-		GameObject go = new GameObject(name, typeof(RectTransform));
-		go.tag = tag;
-		return go;
+		return WeddingScenes.Child(name, null, tag);
 	}
 }

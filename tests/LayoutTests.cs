@@ -122,9 +122,7 @@ public class LayoutTests
 				GameObject bride = Game.Object("Bride_E");
 				foreach (string dress in new[] { "Dress_NoDress", "Dress_A-Line_Heart", "Dress_Princess_Closed" })
 				{
-					GameObject mesh = Game.Object(dress);
-					mesh.transform.SetParent(bride.transform);
-					mesh.AddComponent<Renderer>().enabled = dress != "Dress_NoDress";
+					WeddingScenes.Child(dress, bride).AddComponent<Renderer>().enabled = dress != "Dress_NoDress";
 				}
 				noDress = GameObject.Find("Bride_E/Dress_NoDress");
 				bride.AddComponent<JwTestScriptDressSwitch>();

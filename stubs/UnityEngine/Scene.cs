@@ -195,6 +195,12 @@ namespace UnityEngine
 			}
 		}
 
+		/// <summary>The enabled scripts of active objects in the scene.</summary>
+		internal static List<MonoBehaviour> LiveScripts()
+		{
+			return objects.SelectMany(go => go.components.OfType<MonoBehaviour>()).Where(s => s.live).ToList();
+		}
+
 		/// <summary>The plug-ins' messages, Start where due, Update, OnGUI, then the destroys of the frame.</summary>
 		internal static void Frame(float deltaTime)
 		{
@@ -202,7 +208,7 @@ namespace UnityEngine
 			List<Action> messagesOfThisFrame = pluginMessages.ToList();
 			pluginMessages.Clear();
 			foreach (Action message in messagesOfThisFrame) message();
-			List<MonoBehaviour> scripts = objects.SelectMany(go => go.components.OfType<MonoBehaviour>()).Where(s => s.live).ToList();
+			List<MonoBehaviour> scripts = LiveScripts();
 			foreach (MonoBehaviour script in scripts.Where(s => s.live && !s.started).ToList()) { script.started = true; Send(script, "Start"); }
 			foreach (MonoBehaviour script in scripts.Where(s => s.live && s.started)) Send(script, "Update");
 			foreach (MonoBehaviour script in scripts.Where(s => s.live && s.started)) Send(script, "OnGUI");
