@@ -18,10 +18,6 @@ public class ButtonOnRelativePosition : MonoBehaviour {
 		                                                 GetComponent<GUITexture>().pixelInset.y, 
 		                                                 width, height);
 		print("Buttons pixelInset is " + GetComponent<GUITexture>().pixelInset);
-		// Overwrites the computed size with a fixed 30x30, so sizeInUnits only shows in the log.
-		GetComponent<GUITexture>().pixelInset = new Rect(GetComponent<GUITexture>().pixelInset.x, 
-		                                                 GetComponent<GUITexture>().pixelInset.y, 
-		                                                 30, 30);
 	}
 	
 	// Update is called once per frame

@@ -20,6 +20,6 @@ public enum AmountOfWater { Dry, Fountain, Lake, Sea }
 
 public enum AmountOfRoof { OpenSky, Trees, Tent, ClosedRoof }
 
-public enum FoodType { meat, noodles, vegetables, cake }
+public enum FoodType { meat, vegetables, cake }
 
 public enum WeddingItemType { undefined, dress, location, cook }

@@ -43,17 +43,17 @@ public class JwShop_ShowProductPanels : MonoBehaviour {
 			if (SKU.productId == "bundle_of_27_diamonds") {
 				buyPanel_27D.gameObject.SetActive(true);
 				buyPanel_27D.diamondNumberDisplay.text = "" + 27;
-				buyPanel_27D.priceDisplay.text =  SKU.price;
+				buyPanel_27D.sku = SKU;
 			}
 			if (SKU.productId == "bundle_of_68_diamonds") {
 				buyPanel_68D.gameObject.SetActive(true);
 				buyPanel_68D.diamondNumberDisplay.text = "" + 68;
-				buyPanel_68D.priceDisplay.text =  SKU.price;
+				buyPanel_68D.sku = SKU;
 			}	
 			if (SKU.productId == "bundle_of_138_diamonds") {
 				buyPanel_138D.gameObject.SetActive(true);
 				buyPanel_138D.diamondNumberDisplay.text = "" + 138;
-				buyPanel_138D.priceDisplay.text =  SKU.price;
+				buyPanel_138D.sku = SKU;
 			}							
 		}
 	}
@@ -75,6 +75,7 @@ public class JwShop_ShowProductPanels : MonoBehaviour {
 	}
 	
 	void onPurchaseFailedEvent( string error, int errorNr ) {
+		onBillingSupportedEvent();
 	}
 
 	void onConsumePurchaseSucceededEvent( GooglePurchase purchase ) {

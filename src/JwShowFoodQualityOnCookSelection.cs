@@ -42,13 +42,12 @@ public class JwShowFoodQualityOnCookSelection : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Compares enum order, so the enum values must rise with quality; noodles are checked against
-	/// the cook's meat value.
+	/// Compares enum order, so the enum values must rise with quality.
 	/// </summary>
 	private bool foodIsGoodEnough(JwCook cook){
 		if (foodTypeToCheckFor == FoodType.cake && 
 		    cook.cake       < thisBarIndicatesQualityOfLevel ) 		{ return false; }
-		if (foodTypeToCheckFor == FoodType.noodles && 
+		if (foodTypeToCheckFor == FoodType.meat && 
 		    cook.meat       < thisBarIndicatesQualityOfLevel ) 		{ return false; }
 		if (foodTypeToCheckFor == FoodType.vegetables && 
 		    cook.vegetables < thisBarIndicatesQualityOfLevel ) 		{ return false; }

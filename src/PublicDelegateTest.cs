@@ -11,7 +11,7 @@ public class MyIntEvent : UnityEvent <int> { }
 public class JwPublicDelegateTest : MonoBehaviour 
 {
 	public UnityEvent BlaEvent;
-	public UnityEvent<int> EventWithArgument;
+	public MyIntEvent EventWithArgument;
 	// Use this for initialization
 	void Start () 
 	{

@@ -32,7 +32,7 @@ public class LayoutTests
 		Assert.Equal(30, go.GetComponent<GUIText>().fontSize);
 		Assert.Equal(36f, go.GetComponent<GUITexture>().pixelInset.height, 3);
 		Assert.Equal(new Vector3(0.5f, 0.5f, 0f), GameObject.Find("Button").transform.position);
-		Assert.Equal(30f, GameObject.Find("Button").GetComponent<GUITexture>().pixelInset.width);
+		Assert.Equal(60f, GameObject.Find("Button").GetComponent<GUITexture>().pixelInset.width);
 		Rect inset = GameObject.Find("Icon").GetComponent<GUITexture>().pixelInset;
 		Assert.Equal(-36f, inset.x, 3);
 		Assert.Equal(-36f, inset.y, 3);
@@ -115,7 +115,6 @@ public class LayoutTests
 				JwTestWithAFunction functions = events.AddComponent<JwTestWithAFunction>();
 				JwPublicDelegateTest test = events.AddComponent<JwPublicDelegateTest>();
 				test.BlaEvent.AddListener(functions.testFunction_noArgumentOrReturn);
-				test.EventWithArgument = new MyIntEvent();
 				parent = Game.Object("MyTestEmptyGameObject");
 				parent.transform.position = new Vector3(3f, 4f, 0f);
 				Game.Object("Loader").AddComponent<TestLoadAndParent>();

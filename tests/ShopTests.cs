@@ -39,7 +39,7 @@ public class ShopTests
 			storeLog.gameObject.AddComponent<JwWritePlayStoreInfoOnScreen>();
 			shop = Game.Object("Panels").AddComponent<JwShop_ShowProductPanels>();
 			panels = new[] { shop.buyPanel_27D = Panel("27"), shop.buyPanel_68D = Panel("68"), shop.buyPanel_138D = Panel("138") };
-			panels[1].buyButton.onClick.AddListener(shop.Purchase_BundleOf68Diamonds);
+			panels[1].buyButton.onClick.AddListener(panels[1].LetsBuyMyOwnSKU);
 			manager = Game.Object("Manager").AddComponent<JwGoogleIABUIManager>();
 			Game.Object("Start").AddComponent<JwOnShopStart>();
 		});
@@ -73,6 +73,10 @@ public class ShopTests
 		Assert.True(failed.activeSelf);
 		Assert.StartsWith("Sorry, the purchase failed and did not happen.", failedText.text);
 		Assert.Equal(5, JwPlayerVariables.diamondsCurrently);
+		shop.Purchase_BundleOf68Diamonds();
+		Assert.False(panels[0].gameObject.activeSelf);
+		Game.Frames(2);
+		Assert.All(panels, panel => Assert.True(panel.gameObject.activeSelf));
 
 		GooglePlayStore.answerPaid = true;
 		shop.Purchase_BundleOf138Diamonds();

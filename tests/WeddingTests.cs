@@ -85,16 +85,17 @@ public class WeddingTests
 		Assert.Equal("1500", items[1].GetComponent<JwScrollListButton>().priceGroup.priceUiText.text);
 		Assert.Same(JwCook.none, GameObject.FindGameObjectWithTag("GameController").GetComponent<JwCurrentSelectedItem>().selectedItem);
 
-		items[1].onClick.Invoke();
+		items[0].onClick.Invoke();
 		Game.Frames(1);
-		Assert.Same(WeddingScenes.cooks[1], JwWedding.currentWedding.cook);
-		Assert.Equal("Hot's Kitchen", WeddingScenes.itemName.text);
-		Assert.StartsWith("\"Hot? That's not hot!", WeddingScenes.itemDescription.text);
-		Assert.Equal(1f, GameObject.Find("meatBarExcellent").GetComponent<CanvasGroup>().alpha);
-		Assert.Equal(1f, GameObject.Find("cakeBarPoor").GetComponent<CanvasGroup>().alpha);
-		Assert.Equal(0f, GameObject.Find("cakeBarGood").GetComponent<CanvasGroup>().alpha);
-		Assert.Equal("HotsKitchen", GameObject.Find("CookIcon").GetComponent<Image>().sprite.name);
-		Assert.Equal("1500", GameObject.Find("Price").GetComponent<Text>().text);
+		Assert.Same(WeddingScenes.cooks[0], JwWedding.currentWedding.cook);
+		Assert.Equal("Daisy the Coffee-Barrista", WeddingScenes.itemName.text);
+		Assert.StartsWith("Not an expert cook", WeddingScenes.itemDescription.text);
+		Assert.Equal(1f, GameObject.Find("meatBarPoor").GetComponent<CanvasGroup>().alpha);
+		Assert.Equal(0f, GameObject.Find("meatBarGood").GetComponent<CanvasGroup>().alpha);
+		Assert.Equal(1f, GameObject.Find("cakeBarGood").GetComponent<CanvasGroup>().alpha);
+		Assert.Equal(0f, GameObject.Find("cakeBarExcellent").GetComponent<CanvasGroup>().alpha);
+		Assert.Equal("Daisy", GameObject.Find("CookIcon").GetComponent<Image>().sprite.name);
+		Assert.Equal("500", GameObject.Find("Price").GetComponent<Text>().text);
 	}
 
 	[Fact]
