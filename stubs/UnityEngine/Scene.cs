@@ -80,19 +80,24 @@ namespace UnityEngine
 			foreach (GameObject each in Tree(go)) { each.asset = true; objects.Remove(each); }
 		}
 
-		/// <summary>Fills empty serialized fields as the inspector does: strings, arrays and plain serializable classes.</summary>
-		internal static void FillAsInspector(Component c)
+		/// <summary>Fills empty serialized fields as the inspector does: strings, arrays and plain serializable classes,
+		/// also inside those serializable objects.</summary>
+		internal static void FillAsInspector(object c)
 		{
-			for (Type t = c.GetType(); t.Assembly != typeof(Object).Assembly; t = t.BaseType)
+			for (Type t = c.GetType(); t != typeof(object) && t.Assembly != typeof(Object).Assembly; t = t.BaseType)
 			{
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
-					if (!Serialized(f) || f.GetValue(c) != null) continue;
+					if (!Serialized(f)) continue;
 					Type type = f.FieldType;
-					if (type == typeof(string)) f.SetValue(c, string.Empty);
-					else if (type.IsArray) f.SetValue(c, Array.CreateInstance(type.GetElementType(), 0));
+					object value = f.GetValue(c);
+					if (value == null && type == typeof(string)) f.SetValue(c, string.Empty);
+					else if (value == null && type.IsArray) f.SetValue(c, Array.CreateInstance(type.GetElementType(), 0));
 					else if (type.IsSerializable && !type.IsAbstract && !type.IsGenericType && !typeof(Object).IsAssignableFrom(type) && type.GetConstructor(Type.EmptyTypes) != null)
-						f.SetValue(c, Activator.CreateInstance(type));
+					{
+						if (value == null) f.SetValue(c, value = Activator.CreateInstance(type));
+						FillAsInspector(value);
+					}
 				}
 			}
 		}

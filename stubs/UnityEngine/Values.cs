@@ -93,7 +93,15 @@ namespace UnityEngine
 		public static int seed
 		{
 			get { return _seed; }
-			set { _seed = value; generator = new System.Random(value); }
+			set { _seed = value; generator = new System.Random(Mix(value)); }
+		}
+		/// <summary>Spreads the seed's bits over the whole int, so that nearby seeds give unrelated sequences.</summary>
+		private static int Mix(int seed)
+		{
+			uint h = (uint)seed;
+			h = (h ^ (h >> 16)) * 0x85ebca6b;
+			h = (h ^ (h >> 13)) * 0xc2b2ae35;
+			return (int)((h ^ (h >> 16)) & int.MaxValue);
 		}
 		/// <summary>The maximum is excluded; an empty range gives min.</summary>
 		public static int Range(int min, int max) { return max <= min ? min : generator.Next(min, max); }
