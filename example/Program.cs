@@ -45,7 +45,7 @@ public static class Program
 		Next();
 
 		Frames(6.5f);
-		Show("Wedding screen: hearts counted" + WeddingScenes.hearts.text + ".");
+		Show("Wedding screen: the heart counter shows" + WeddingScenes.hearts.text + ".");
 		Next();
 
 		Frames(2f);
