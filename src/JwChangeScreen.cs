@@ -285,6 +285,7 @@ public class JwChangeScreen : MonoBehaviour {
 															}
 				                                            );
 				
+				highestLocationScreenLevelReached = JwPlayerVariables.weddingsDoneSinceGameStart;
 			}
 				
 				

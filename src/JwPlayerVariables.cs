@@ -88,9 +88,8 @@ public class JwPlayerVariables : MonoBehaviour
 		set
 		{
 			_dateOfLastLogin = value;
-			// Stored with the current culture's ToString and read back with DateTime.Parse, so
-			// both must run under the same culture format.
-			PlayerPrefs.SetString("dateOfLastLogin", value.ToString() );
+			// Stored in the round-trip format, which DateTime.Parse reads back under any culture.
+			PlayerPrefs.SetString("dateOfLastLogin", value.ToString("o") );
 		}
 	}
 	// Arabic, Chinese, ChineseSimplified, ChineseTraditional, Czech, Danish, Dutch, English, Estonian, Finnish, French, German, Greek, Hebrew, Hungarian, Icelandic, Indonesian, Italian, Japanese, Korean, Latvian, Lithuanian, Norwegian, Polish, Portuguese, Romanian, Russian, SerboCroatian, Slovak, Spanish, Swedish, Thai, Turkish, Ukrainian, Unknown, Vietnamese.

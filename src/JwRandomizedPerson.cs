@@ -82,7 +82,7 @@ public class JwRandomizedPerson : JwMonoBehaviour
 		Random.seed = randomSeed;
 
 		// Random.Range with int bounds excludes the maximum, so each index is valid; an empty
-		// array gives 0, which the log lines below then index out of range.
+		// array gives 0, which the log lines below name as none.
 		hairStyleNumber 		= Random.Range(0,hairStyles.Length);
 		hairColorNumber 		= Random.Range(0,hairColors.Length);
 		skinColorNumber  		= Random.Range(0,skinColors.Length);
@@ -90,8 +90,15 @@ public class JwRandomizedPerson : JwMonoBehaviour
 		civilianDressNumber 	= Random.Range(0,civilianDresses.Length);
 		civilianMaterialNumber 	= Random.Range(0,civilianMaterials.Length);
 
-		Debug.Log("hairStyleNumber wurde generiert und ist jetzt " + hairStyleNumber+", das wäre "+ hairStyles[hairStyleNumber].name  + ".");
-		Debug.Log(name + ".randomizeBody() : hairColor ist " + hairColors[hairColorNumber].name + ", skinColor ist " + skinColors[skinColorNumber].name + ", civilianMaterial ist " + civilianMaterials[civilianMaterialNumber].name + ".");
+		Debug.Log("hairStyleNumber wurde generiert und ist jetzt " + hairStyleNumber+", das wäre "+ nameAt(hairStyles, hairStyleNumber)  + ".");
+		Debug.Log(name + ".randomizeBody() : hairColor ist " + nameAt(hairColors, hairColorNumber) + ", skinColor ist " + nameAt(skinColors, skinColorNumber) + ", civilianMaterial ist " + nameAt(civilianMaterials, civilianMaterialNumber) + ".");
+	}
+
+	/// <summary>
+	/// Name of the chosen element for the log; an optional array may be empty, then it is "none".
+	/// </summary>
+	static string nameAt(Object[] array, int index) {
+		return array.Length > 0 ? array[index].name : "none";
 	}
 
 	/// <summary>

@@ -11,6 +11,7 @@ public class JwSuperSonicDebugTextPresentation : MonoBehaviour {
 	public Text textfieldToWriteOn;
 	
 	void OnEnable(){			
+		adEventListeners();
 	}
 	
 	void OnDisable()
@@ -21,10 +22,6 @@ public class JwSuperSonicDebugTextPresentation : MonoBehaviour {
 	// Use this for initialization
 	void Start () 
 	{
-		// Listeners are added in Start and removed in OnDisable; they are not re-added on a later
-		// re-enable.
-		adEventListeners();
-		
 		debugText += "[Initialisation may have happened before this scene:]\n";
 		// Adds init events that may have fired before this scene existed.
 		debugText += JwInitializeSupersonicAdds.eventDebugOutput;

@@ -12,15 +12,12 @@ public class JwSuperSonicLogic : MonoBehaviour {
 	private static bool staticEventListenersHaveBeenAdded = false;
 
 	void OnEnable(){		
-	
+		// The handlers are added on each enable and removed in OnDisable, so a re-enabled
+		// instance grants diamonds again.
+		enableEvents();
 	}
 	void OnDisable(){
 		disableEvents();
-	}
-	
-	void Start () {
-		// The handlers are added in Start but removed in OnDisable; OnEnable adds nothing back.
-		enableEvents();
 	}
 	
 	protected void enableEvents() {

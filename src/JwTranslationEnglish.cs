@@ -73,9 +73,8 @@ public class JwTranslationEnglish : JwTranslation {
 
 //		Credits Screen
 		translations.Add ("CreditsScreen_Title", "Credits");
-		// Two string literals joined with +. Nothing separates the last line from the second
-		// literal.
-		translations.Add ("CreditsScreen_Credits", "Development: Dratafen Morland\n\nThanks to (in chronological order):\nClara Fennick (For her beautiful flower photography)\nTomas Brell (For his guitar chords - sorry I could only use a tiny part of them yet!)\nPeter Lindqvist (Thanks for your help and your technical knowlege!)\nOskar Haldern (Perfect Tipps!)\nIrina (Russian Translation. Super!)" + "Marta Soares (Brazilian Translator - marta.soares@mail.example)");
+		// Two string literals joined with +; the second begins with its own line break.
+		translations.Add ("CreditsScreen_Credits", "Development: Dratafen Morland\n\nThanks to (in chronological order):\nClara Fennick (For her beautiful flower photography)\nTomas Brell (For his guitar chords - sorry I could only use a tiny part of them yet!)\nPeter Lindqvist (Thanks for your help and your technical knowlege!)\nOskar Haldern (Perfect Tipps!)\nIrina (Russian Translation. Super!)" + "\nMarta Soares (Brazilian Translator - marta.soares@mail.example)");
 
 //		Option Screen
 		translations.Add ("OptionScreen_Title", "Options");
@@ -122,6 +121,6 @@ public class JwTranslationEnglish : JwTranslation {
 	/// Font used to draw every text of this language. It must hold all glyphs listed above.
 	/// </summary>
 	override protected string  _fontSource() {
-		return "Fonts/Frenchpress freefont.otf";
+		return "Fonts/Frenchpress freefont";
 	}
 }

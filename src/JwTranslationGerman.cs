@@ -75,8 +75,8 @@ public class JwTranslationGerman : JwTranslation {
 
 //		Credits Screen
 		translations.Add ("CreditsScreen_Title", "Entwickler und und Helfer");
-		// Two literals joined with + and no separator between them.
-		translations.Add ("CreditsScreen_Credits", "Entwicklung: Dratafen Morland\n\nDank an (in zeitlicher Reihenfolge):\nClara Fennick (Für ihre wunderbaren Blumenfotos!)\nTomas Brell (Für die Girarren-Accorde. Tut mir leid, dass ich bisher nur einen Teil von ihnen verwendet habe!)\nPeter Lindqvist (Danke für die engagierte Hilfe beim Testen und das technische Wissen!)\nOskar Haldern (Perfekte Tipps!)\nIrina (Russische Übersetzung. Super!)" + "Marta Soares (Brasilianisch-Portugisische Übersetzung - marta.soares@mail.example)");
+		// Two literals joined with +; the second begins with its own line break.
+		translations.Add ("CreditsScreen_Credits", "Entwicklung: Dratafen Morland\n\nDank an (in zeitlicher Reihenfolge):\nClara Fennick (Für ihre wunderbaren Blumenfotos!)\nTomas Brell (Für die Girarren-Accorde. Tut mir leid, dass ich bisher nur einen Teil von ihnen verwendet habe!)\nPeter Lindqvist (Danke für die engagierte Hilfe beim Testen und das technische Wissen!)\nOskar Haldern (Perfekte Tipps!)\nIrina (Russische Übersetzung. Super!)" + "\nMarta Soares (Brasilianisch-Portugisische Übersetzung - marta.soares@mail.example)");
 
 //		Option Screen
 		translations.Add ("OptionScreen_Title", "Optionen");
@@ -123,6 +123,6 @@ public class JwTranslationGerman : JwTranslation {
 	/// German texts use this font, so it must cover the umlauts listed above.
 	/// </summary>
 	override protected string  _fontSource() {
-		return "Fonts/odstemplik.otf";
+		return "Fonts/odstemplik";
 	}
 }

@@ -68,8 +68,8 @@ public class JwTranslationPortuguese : JwTranslation {
 
 		//		Credits Screen
 		translations.Add ("CreditsScreen_Title", "Créditos");
-		// Two literals joined with + and no separator between them.
-		translations.Add ("CreditsScreen_Credits", "Desenvolvimento: Dratafen Morland\n\nAgradecimentos a (em ordem cronológica):\nClara Fennick (Por sua linda fotografia de flores)\nTomas Brell (Por seus acordes de violão - desculpe por poder usar somente uma pequena parte deles por enquanto!)\nPeter Lindqvist (Obrigado por sua ajuda e seu conhecimento técnico!)\nOskar Haldern (Dicas perfeitas!)\nIrina (Tradução para o russo. Super!)" + "Marta Soares (Brazilian Translator - marta.soares@mail.example)");
+		// Two literals joined with +; the second begins with its own line break.
+		translations.Add ("CreditsScreen_Credits", "Desenvolvimento: Dratafen Morland\n\nAgradecimentos a (em ordem cronológica):\nClara Fennick (Por sua linda fotografia de flores)\nTomas Brell (Por seus acordes de violão - desculpe por poder usar somente uma pequena parte deles por enquanto!)\nPeter Lindqvist (Obrigado por sua ajuda e seu conhecimento técnico!)\nOskar Haldern (Dicas perfeitas!)\nIrina (Tradução para o russo. Super!)" + "\nMarta Soares (Brazilian Translator - marta.soares@mail.example)");
 
 		//		Option Screen
 		translations.Add ("OptionScreen_Title", "Opções");
@@ -116,6 +116,6 @@ public class JwTranslationPortuguese : JwTranslation {
 	/// This font must contain the accented letters listed above.
 	/// </summary>
 	override protected string  _fontSource() {
-		return "Fonts/Frenchpress freefont.otf";
+		return "Fonts/Frenchpress freefont";
 	}
 }

@@ -71,8 +71,8 @@ public class JwTranslationRussian : JwTranslation {
 
 //		Credits Screen
 		translations.Add ("CreditsScreen_Title", "Создатели и помощники");
-		// Two literals joined with + and no separator between them.
-		translations.Add ("CreditsScreen_Credits", "Создатель: Dratafen Morland\n\nСпасибо всем (в хронологическом порядке):\nClara Fennick (Für ihre wunderbaren Blumenfotos!)\nTomas Brell (Für die Girarren-Accorde. Tut mir leid, dass ich bisher nur einen Teil von ihnen verwendet habe!)\nPeter Lindqvist (Danke für die engagierte Hilfe beim Testen und das technische Wissen!)\nOskar Haldern (Perfekte Tipps!)\nIrina (Russische Übersetzung. Super!)" + "Marta Soares (Brazilian Translator - marta.soares@mail.example)");
+		// Two literals joined with +; the second begins with its own line break.
+		translations.Add ("CreditsScreen_Credits", "Создатель: Dratafen Morland\n\nСпасибо всем (в хронологическом порядке):\nClara Fennick (Für ihre wunderbaren Blumenfotos!)\nTomas Brell (Für die Girarren-Accorde. Tut mir leid, dass ich bisher nur einen Teil von ihnen verwendet habe!)\nPeter Lindqvist (Danke für die engagierte Hilfe beim Testen und das technische Wissen!)\nOskar Haldern (Perfekte Tipps!)\nIrina (Russische Übersetzung. Super!)" + "\nMarta Soares (Brazilian Translator - marta.soares@mail.example)");
 
 //		Option Screen
 		translations.Add ("OptionScreen_Title", "Настройки");
@@ -119,6 +119,6 @@ public class JwTranslationRussian : JwTranslation {
 	/// Russian texts use this font, so it must hold the Cyrillic glyphs listed above.
 	/// </summary>
 	override protected string  _fontSource() {
-		return "Fonts/odstemplik.otf";
+		return "Fonts/odstemplik";
 	}
 }

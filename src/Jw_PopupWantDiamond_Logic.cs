@@ -4,20 +4,13 @@ public class Jw_PopupWantDiamond_Logic : MonoBehaviour
 {
     private void OnEnable()
     {
-        
+        Jw_Debug.Log(GetType().Name + ".OnEnable(): Executing OnEnable(){enableEvents();}. In the following Debug.Log-Message, the Events of JwSuperSonicLogic should be enabled.");
+        enableEvents();
     }
 
     private void OnDisable()
     {
-        // Removing a handler that was never added does nothing, so this is harmless if Start has
-        // not run yet.
         disableEvents();
-    }
-
-    void Start()
-    {
-        Jw_Debug.Log(GetType().Name + ".Start(): Executing Start(){enableEvents();}. In the following Debug.Log-Message, the Events of JwSuperSonicLogic should be enabled.");
-        enableEvents();
     }
     
     //Events

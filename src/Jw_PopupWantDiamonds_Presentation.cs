@@ -21,6 +21,9 @@ public class Jw_PopupWantDiamonds_Presentation : Jw_Popup_Presentation
 		popupWindow.SetActive(false);//can't be seen at 1st
 		// Cached here, so ShowPopupIfSensible needs Start to have run first or this is still null.
 		this.screenChangeConditions = JwScreenChangeConditions.current;
+	}
+
+	void OnEnable(){
 		// Both events close the popup, so it hides whether the video just ends or also pays out.
 		SupersonicEvents.onVideoEndEvent += VideoEndEvent;
 		SupersonicEvents.onRewardedVideoAdRewardedEvent += RewardedVideoAdRewardedEvent;

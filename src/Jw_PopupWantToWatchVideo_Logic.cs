@@ -5,19 +5,14 @@ public class Jw_PopupWantToWatchVideo_Logic : MonoBehaviour
 	
 	private void OnEnable()
 	{
+		Jw_Debug.Log(this.GetType().Name + ".OnEnable(): Executing OnEnable(){enableEvents();}. In the following Debug.Log-Message, the Events of JwSuperSonicLogic should be enabled.");
+		// Handlers are added on each enable and removed on each disable, so they are never added twice.
+		enableEvents();
 	}
 
 	private void OnDisable()
 	{
 		disableEvents();
-	}
-		
-	private void Start()
-	{
-		Jw_Debug.Log(this.GetType().Name + ".Start(): Executing Start(){enableEvents();}. In the following Debug.Log-Message, the Events of JwSuperSonicLogic should be enabled.");
-		// Handlers are added once, here; OnEnable adds nothing, so re-enabling does not add them
-		// again.
-		enableEvents();
 	}
 		
 	/// <summary>

@@ -10,6 +10,10 @@ public class Jw_PopupWantToWatchVideo_Presentation : Jw_Popup_Presentation
 	private void Start()
 	{
 		popupWindow.SetActive(false);
+	}
+	
+	private void OnEnable()
+	{
 		SupersonicEvents.onVideoEndEvent += VideoEndEvent;
 		SupersonicEvents.onRewardedVideoAdRewardedEvent += RewardedVideoAdRewardedEvent;
 	}

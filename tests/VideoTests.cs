@@ -65,9 +65,12 @@ public class VideoTests
 
 		LoadVideoScreen();
 		Assert.Equal(starts + 1, AdNetwork.agentStarts);
+		JwSuperSonicLogic logic = Find<JwSuperSonicLogic>("Logic");
+		logic.gameObject.SetActive(false);
+		logic.gameObject.SetActive(true);
 		AdNetwork.loadVideo(0);
 		Game.Frames(1);
-		Find<JwSuperSonicLogic>("Logic").playRewardedVideo();
+		logic.playRewardedVideo();
 		Game.Frames(2);
 		Assert.Equal(17 + 2 + 2 + 2, JwPlayerVariables.diamondsCurrently);
 
@@ -132,6 +135,8 @@ public class VideoTests
 		popup.ShowPopupIfSensible();
 		Assert.True(popup.popupWindow.activeSelf);
 
+		popup.gameObject.SetActive(false);
+		popup.gameObject.SetActive(true);
 		AdNetwork.loadVideo(1);
 		Game.Frames(1);
 		logic.playRewardedVideo();

@@ -69,9 +69,13 @@ public class WeddingTests
 		string couple = bride.hairStyleNumber + JwWedding.currentWedding.brideData.bigWish.name + JwWedding.currentWedding.groomData.smallWish.name;
 
 		Application.LoadLevel("CoupleScreen");
+		JwRandomizedGroom groom = GameObject.FindGameObjectWithTag("Groom").GetComponent<JwRandomizedGroom>();
+		groom.hairColors = new Material[0];
+		groom.civilianMaterials = new Material[0];
 		Game.Frames(1);
 		bride = GameObject.FindGameObjectWithTag("Bride").GetComponent<JwRandomizedBride>();
 		Assert.Equal(couple, bride.hairStyleNumber + JwWedding.currentWedding.brideData.bigWish.name + JwWedding.currentWedding.groomData.smallWish.name);
+		Assert.Single(groom.hairStyles, hair => hair.GetComponent<Renderer>().enabled);
 	}
 
 	[Fact]

@@ -89,7 +89,8 @@ namespace UnityEngine
 		public static string deviceUniqueIdentifier { get { return Environment.MachineName; } }
 	}
 
-	/// <summary>Finds the blank placeholders in the Resources folder beside the running program.</summary>
+	/// <summary>Finds the blank placeholders in the Resources folder beside the running program, by path
+	/// without the file extension, as the engine does.</summary>
 	public static class Resources
 	{
 		private static readonly Dictionary<string, Object> loaded = new Dictionary<string, Object>();
@@ -99,7 +100,7 @@ namespace UnityEngine
 		{
 			string folder = Path.Combine(AppContext.BaseDirectory, "Resources", Path.GetDirectoryName(path));
 			string name = Path.GetFileName(path);
-			if (!Directory.Exists(folder) || !Directory.GetFiles(folder).Any(f => Path.GetFileName(f) == name || Path.GetFileNameWithoutExtension(f) == name)) return null;
+			if (!Directory.Exists(folder) || !Directory.GetFiles(folder).Any(f => Path.GetFileNameWithoutExtension(f) == name)) return null;
 			string key = type.Name + ":" + path;
 			if (!loaded.ContainsKey(key))
 			{
