@@ -21,18 +21,18 @@ public class JwEndScreenWedding : MonoBehaviour {
 		// currentWedding, which the heart total reads.
 		setAllTheLevelProgressionCounters();
 		
-		var changeLastWeddingTo = JwWedding.currentWedding.brideData.calculateHearts() 
+		var heartsFromThisWedding = JwWedding.currentWedding.brideData.calculateHearts() 
 								+ JwWedding.currentWedding.groomData.calculateHearts();
 		
-		JwPlayerVariables.heartsCurrently += changeLastWeddingTo;
+		JwPlayerVariables.heartsCurrently += heartsFromThisWedding;
 		
 		// The key is per level, e.g. level 3 gives "heartsAtStep3"; replaying that level
 		// overwrites the stored value.
 		PlayerPrefs.SetInt("heartsAtStep" + JwPlayerVariables.levelCurrentlyPlayed,
-						   changeLastWeddingTo);
+						   heartsFromThisWedding);
 		
 		Debug.Log("JwEndScreenwedding.onEndOfScreen(): I gained " +
-				    changeLastWeddingTo + " hearts at this " + 
+				    heartsFromThisWedding + " hearts at this " + 
 					JwPlayerVariables.levelCurrentlyPlayed + 
 					"th wedding. I will write this to 'heartsAtStep" +
 					JwPlayerVariables.levelCurrentlyPlayed +

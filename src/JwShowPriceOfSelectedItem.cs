@@ -10,8 +10,8 @@ public class JwShowPriceOfSelectedItem : MonoBehaviour {
 	void Update () {
 		Text textField = this.gameObject.GetComponent<Text>();
 
-		GameObject         gobj    = GameObject.FindGameObjectWithTag("GameController");
-		JwCurrentSelectedItem currentSelection = gobj.GetComponent<JwCurrentSelectedItem>();
+		GameObject         gameController    = GameObject.FindGameObjectWithTag("GameController");
+		JwCurrentSelectedItem currentSelection = gameController.GetComponent<JwCurrentSelectedItem>();
 		JwSerializableWeddingItem item   = currentSelection.selectedItem;
 		// Appending string.Empty turns the int into text.
 		textField.text = item.price + string.Empty;

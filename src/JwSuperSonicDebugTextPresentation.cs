@@ -11,7 +11,7 @@ public class JwSuperSonicDebugTextPresentation : MonoBehaviour {
 	public Text textfieldToWriteOn;
 	
 	void OnEnable(){			
-		adEventListeners();
+		addEventListeners();
 	}
 	
 	void OnDisable()
@@ -42,7 +42,7 @@ public class JwSuperSonicDebugTextPresentation : MonoBehaviour {
 	}
 	
 	#region  events
-	private void adEventListeners() 
+	private void addEventListeners() 
 	{
 		SupersonicEvents.onVideoAvailabilityChangedEvent += VideoAvailabilityChangedEvent;
 		SupersonicEvents.onRewardedVideoAdRewardedEvent += RewardedVideoAdRewardedEvent;

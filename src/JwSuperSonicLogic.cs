@@ -70,9 +70,9 @@ public class JwSuperSonicLogic : MonoBehaviour {
 		// So if in this event we try to reward the user to the amount 0 (placement.getRewardAmount() == 0) 
 		// we consider it a fail check when we will get the correct reward amount."
 		
-		var intheFuture5Percent = UnityEngine.Mathf.Max(2, placement.getRewardAmount()*2 );
+		var rewardAmount = UnityEngine.Mathf.Max(2, placement.getRewardAmount()*2 );
 		
-		JwPlayerVariables.diamondsCurrently += intheFuture5Percent;
+		JwPlayerVariables.diamondsCurrently += rewardAmount;
 		Jw_UnityAnalytics_Service.instance.UserWachedAVideo();
 
 	}

@@ -45,14 +45,14 @@ public class JwUiFlyingHeart : MonoBehaviour {
 			gameObject.GetComponent<CanvasGroup>().alpha = 1.0f;
 			}
 
-		Vector3 p1 = Camera.main.WorldToScreenPoint(_jointToHoverOver.transform.position);
-		Vector3 p2 = _target.transform.position;
+		Vector3 startPosition = Camera.main.WorldToScreenPoint(_jointToHoverOver.transform.position);
+		Vector3 targetPosition = _target.transform.position;
 		
-		float yt = Mathf.Max(0.0f,(Time.timeSinceLevelLoad - startTime));
-		float yt2 = Mathf.Min(yt * _speed,1.0f);
-		Vector3 p3 = p1 + yt2 * (p2 - p1);	  
+		float timeInFlight = Mathf.Max(0.0f,(Time.timeSinceLevelLoad - startTime));
+		float progress = Mathf.Min(timeInFlight * _speed,1.0f);
+		Vector3 newPosition = startPosition + progress * (targetPosition - startPosition);	  
 	
-		transform.position = p3;
+		transform.position = newPosition;
 		
 		if ( transform.position == _target.transform.position && !_isDone) {
 			hasArrived();

@@ -10,8 +10,8 @@ public class JwWritePlayStoreInfoOnScreen : JwDebugElement {
 	private void log( string message ) {
 		messages.Add(message);
 		GetComponent<UnityEngine.UI.Text>().text = string.Empty;
-		int count = System.Math.Max(0, messages.Count - messagesShown);
-		for (int i = count; i < messages.Count; i++) {
+		int firstMessageShown = System.Math.Max(0, messages.Count - messagesShown);
+		for (int i = firstMessageShown; i < messages.Count; i++) {
 			if (messages[i] == null) break;
 			GetComponent<UnityEngine.UI.Text>().text += messages[i] + "\n\n"; 
 		}

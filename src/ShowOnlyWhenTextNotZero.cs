@@ -14,9 +14,9 @@ public class ShowOnlyWhenTextNotZero : MonoBehaviour {
 	void Start () {
 		if(textWithNumber == null) { Debug.LogError(name + ": No Text is linked with this!"); somethingIsMissing = true; }
 		
-		setcomponentToSetAlphaAt();
+		setComponentToSetAlphaAt();
 	}
-	private void setcomponentToSetAlphaAt() {
+	private void setComponentToSetAlphaAt() {
 		// The alpha target is chosen once in Start, in the order CanvasGroup, Image, Text; an Image's
 		// or Text's normal alpha is taken then too, so it can be shown again.
 		if(gameObject.GetComponent<CanvasGroup>() != null) {
@@ -52,14 +52,14 @@ public class ShowOnlyWhenTextNotZero : MonoBehaviour {
 				gameObject.GetComponent<CanvasGroup>().alpha = alpha;
 				break;
 			case ComponentToSetAlphaAt.Image:
-				Color imageColor = gameObject.GetComponent<Image>().color;
-				gameObject.GetComponent<Image>().color = new Color(imageColor.r, imageColor.g,
-					imageColor.b, Mathf.Min(alpha, alphaNormaly));
+				Color color = gameObject.GetComponent<Image>().color;
+				gameObject.GetComponent<Image>().color = new Color(color.r, color.g,
+					color.b, Mathf.Min(alpha, alphaNormaly));
 				break;
 			case ComponentToSetAlphaAt.Text:
-				imageColor = gameObject.GetComponent<Text>().color;
-				gameObject.GetComponent<Text>().color = new Color(imageColor.r, imageColor.g,
-					imageColor.b, Mathf.Min(alpha, alphaNormaly));
+				color = gameObject.GetComponent<Text>().color;
+				gameObject.GetComponent<Text>().color = new Color(color.r, color.g,
+					color.b, Mathf.Min(alpha, alphaNormaly));
 				break;
 		}
 	}
