@@ -36,7 +36,7 @@ public abstract class JwFillUiScrollList : MonoBehaviour {
 			Debug.Log(name + ".populateList(): adding another Item... ");
 			
 			// Each clone of sampleButton needs a JwScrollListButton, or the next lines throw.
-			GameObject newButton = Instantiate(sampleButton) as GameObject;
+			GameObject newButton = Instantiate(sampleButton);
 			newButton.transform.SetParent(contentPanel);
 			JwScrollListButton buttonScript = newButton.GetComponent<JwScrollListButton>();
 			buttonScript.owningScrollList = this;

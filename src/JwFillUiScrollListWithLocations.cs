@@ -36,7 +36,7 @@ public class JwFillUiScrollListWithLocations : JwFillUiScrollList
             Destroy(currentlocation);
         }
 
-        GameObject newLocation = (GameObject)Instantiate(location.location3DObject);
+        GameObject newLocation = Instantiate(location.location3DObject);
         // Tagging the copy lets the next selection find and replace it.
         newLocation.gameObject.tag = "CurrentLocation";
 

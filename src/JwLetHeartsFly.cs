@@ -14,8 +14,7 @@ public class JwLetHeartsFly : JwMonoBehaviour {
 		
 		heartsFromBride = JwWedding.currentWedding.brideData.calculateHearts();
 		heartsFromGroom = JwWedding.currentWedding.groomData.calculateHearts();
-		string heartExplanation = string.Empty;
-		heartExplanation = " JwLetHeartsFly.Start():\n";
+		string heartExplanation = " JwLetHeartsFly.Start():\n";
 		heartExplanation += " I calculated the hearts the player gets from this wedding. Here are the details:\n";
 		heartExplanation += " The bride mainly wanted " + JwWedding.currentWedding.brideData.bigWish.name + 
 			". => " + JwWedding.currentWedding.brideData.bigWish.calculateHearts()*2f + " / 2 hearts. \n";

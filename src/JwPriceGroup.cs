@@ -18,7 +18,6 @@ public class JwPriceGroup : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		priceUiText.text = string.Empty;
 		priceUiText.text = string.Empty + weddingItem.price;
 
 		diamondUiText.text = string.Empty + weddingItem.diamondPrice;

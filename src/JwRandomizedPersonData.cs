@@ -28,7 +28,6 @@ public class JwRandomizedPersonData {
 	{
 		// Big wish counts double: big 0.5 and small 0.4 give 1.4, rounded to 1.
 		float percentage = bigWish.calculateHearts() * 2 + smallWish.calculateHearts();
-		int dr = Mathf.RoundToInt(percentage);
-		return dr;
+		return Mathf.RoundToInt(percentage);
 	}
 }

@@ -13,8 +13,7 @@ public class JwShowDiamondPriceOfSelectedItem : MonoBehaviour
 	void Update ()
 	{
 		Text thisText = this.gameObject.GetComponent<Text>();
-		thisText.text = string.Empty;
 		thisText.text = "" + GameObject.FindGameObjectWithTag("GameController")
-				.GetComponent<JwCurrentSelectedItem>().selectedItem.diamondPrice + (string.Empty);
+				.GetComponent<JwCurrentSelectedItem>().selectedItem.diamondPrice;
 	}
 }

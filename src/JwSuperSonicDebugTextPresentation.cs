@@ -70,8 +70,7 @@ public class JwSuperSonicDebugTextPresentation : MonoBehaviour {
 	
 	void VideoAvailabilityChangedEvent (bool available)
 	{
-		bool isVideoAvailable = available;
-		if (isVideoAvailable) {
+		if (available) {
 			debugText += " -> Video(s) are available :-) \n";
 		}
 		else {

@@ -69,8 +69,7 @@ public class JwWritePlayStoreInfoOnScreen : JwDebugElement {
 		var display = string.Empty;
 		foreach (GoogleSkuInfo sku in skus)
 		{
-			var str = display;
-			display = str + "\n'" + sku.title + "' for " + sku.price + "\n" + sku.description + "\n";
+			display += "\n'" + sku.title + "' for " + sku.price + "\n" + sku.description + "\n";
 		}
 		GetComponent<UnityEngine.UI.Text>().text += display;
 	}

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using System;
 
 public class Jw_ButtonDiamondForVideo_Presentation : MonoBehaviour 
 {	
@@ -11,14 +10,12 @@ public class Jw_ButtonDiamondForVideo_Presentation : MonoBehaviour
 
     private void OnEnable()
     {
-        // A new Action over the same method compares equal, so the removal in OnDisable detaches
-        // this handler.
-        SupersonicEvents.onVideoAvailabilityChangedEvent += new Action<bool>(VideoAvailabilityChangedEvent);
+        SupersonicEvents.onVideoAvailabilityChangedEvent += VideoAvailabilityChangedEvent;
     }
 
     private void OnDisable()
     {
-        SupersonicEvents.onVideoAvailabilityChangedEvent -= new Action<bool>(VideoAvailabilityChangedEvent);
+        SupersonicEvents.onVideoAvailabilityChangedEvent -= VideoAvailabilityChangedEvent;
     }
 
 	void Start () 

@@ -14,8 +14,6 @@ public class Jw_PopupWantDiamonds_Presentation : Jw_Popup_Presentation
 	//// MONOBEHAVIOURS
 	///////////////////////////
 
-	public Jw_PopupWantDiamonds_Presentation():base(){}
-
 	void Start(){
 		// Hidden until ShowPopupIfSensible opens it.
 		popupWindow.SetActive(false);//can't be seen at 1st
@@ -43,10 +41,10 @@ public class Jw_PopupWantDiamonds_Presentation : Jw_Popup_Presentation
 	public void ShowPopupIfSensible(){
 		// The popup opens only when diamonds are needed. Otherwise its state is left unchanged.
 		if( this.screenChangeConditions.userNeedsDiamonds() ){
-			Debug.Log(base.GetType().Name + ".ShowPopupIfSensible() was called :-). screenChangeConditions.userNeedsDiamonds() == true. Trying to open window.");
+			Debug.Log(GetType().Name + ".ShowPopupIfSensible() was called :-). screenChangeConditions.userNeedsDiamonds() == true. Trying to open window.");
 			popupWindow.SetActive(true);
 		}else{
-			Debug.Log(base.GetType().Name + ".ShowPopupIfSensible() was called :-). screenChangeConditions.userNeedsDiamonds() == false.");
+			Debug.Log(GetType().Name + ".ShowPopupIfSensible() was called :-). screenChangeConditions.userNeedsDiamonds() == false.");
 		}
 	}
 
