@@ -34,10 +34,10 @@ public class JwScrollListButton : MonoBehaviour
 
     private void Awake()
     {
-        LayoutElement le = gameObject.GetComponent<LayoutElement>();
+        LayoutElement layoutElement = gameObject.GetComponent<LayoutElement>();
         // Makes a square cell of 28% of screen width, e.g. 1080 px gives 302.4 px.
-        le.minWidth = Screen.width * 0.28f;
-        le.minHeight = Screen.width * 0.28f;
+        layoutElement.minWidth = Screen.width * 0.28f;
+        layoutElement.minHeight = Screen.width * 0.28f;
     }
 
     /// <summary>

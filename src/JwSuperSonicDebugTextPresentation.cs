@@ -80,10 +80,10 @@ public class JwSuperSonicDebugTextPresentation : MonoBehaviour {
 		updateText();
 	}
 	
-	void RewardedVideoAdRewardedEvent (SupersonicPlacement ssp)
+	void RewardedVideoAdRewardedEvent (SupersonicPlacement placement)
 	{
-		debugText += " -> The placement " + ssp.getPlacementName() + " brought " + 
-			ssp.getRewardAmount() + " " + ssp.getRewardName() + ".\n";
+		debugText += " -> The placement " + placement.getPlacementName() + " brought " + 
+			placement.getRewardAmount() + " " + placement.getRewardName() + ".\n";
 		
 		updateText();
 	}
